@@ -7,7 +7,7 @@ using Random = UnityEngine.Random;
 [Serializable]
 public class newPosition : MonoBehaviour
 {
-	public Rigidbody clone;
+	public GameObject clone;
 	public GameObject Point;
 	public GameObject projectile;
 
@@ -30,7 +30,7 @@ public class newPosition : MonoBehaviour
 		if ( this.triggerEnd == @bool )
 		{
 			Time.timeScale = 1;
-			this.clone = Instantiate( this.projectile, this.transform.position, this.transform.rotation ) as Rigidbody;
+			this.clone = Instantiate( this.projectile, this.transform.position, this.transform.rotation ) as GameObject;
 		}
 	}
 

@@ -107,10 +107,6 @@ namespace UnityEngine
 	{
 	}
 
-	public class Rigidbody : Component
-	{
-	}
-
 	public class Collision
 	{
 		public GameObject gameObject;

@@ -131,6 +131,7 @@ public class JobTests
 		pad.Update();
 		Assert.Equal( 1f, Time.timeScale );
 		Assert.Equal( 2, Object.clones.Count );
+		Assert.Same( Object.clones[ 1 ], pad.clone );
 		Assert.Equal( 4f, ( ( GameObject )Object.clones[ 1 ] ).transform.position.x );
 	}
 }
