@@ -33,8 +33,7 @@ public class levelup : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool @bool = true;
-		if ( this.triggerEnd == @bool )
+		if ( this.triggerEnd )
 		{
 			GUI.Box( new Rect {
 				x = ( 50 ),

@@ -26,8 +26,7 @@ public class newPosition : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool @bool = true;
-		if ( this.triggerEnd == @bool )
+		if ( this.triggerEnd )
 		{
 			Time.timeScale = 1;
 			this.clone = Instantiate( this.projectile, this.transform.position, this.transform.rotation ) as GameObject;
