@@ -36,10 +36,10 @@ public class levelup : MonoBehaviour
 		if ( this.triggerEnd )
 		{
 			GUI.Box( new Rect {
-				x = ( 50 ),
-				y = ( 50 ),
-				width = ( 200 ),
-				height = ( 50 )
+				x = 50,
+				y = 50,
+				width = 200,
+				height = 50
 			} , "Level Completed" );
 			Application.LoadLevel( "Escape" );
 		}
