@@ -21,11 +21,7 @@ public class keyCollider : MonoBehaviour
 	public virtual void Update()
 	{
 		// Turns one degree per frame about world up, so spin speed follows frame rate.
-		this.transform.Rotate( new Vector3 {
-			x = 0f,
-			y = 1f,
-			z = 0f
-		} , Space.World );
+		this.transform.Rotate( Vector3.up, Space.World );
 	}
 
 	public virtual void OnCollisionEnter( Collision other )

@@ -132,6 +132,8 @@ namespace UnityEngine
 
 	public struct Vector3
 	{
+		public static readonly Vector3 up = new Vector3 { y = 1f };
+
 		public float x, y, z;
 	}
 
