@@ -7,7 +7,7 @@ using Object = UnityEngine.Object;
 ExitCollider exit = new GameObject( "Exit" ).AddComponent<ExitCollider>();
 exit.play = new GameObject( "Player" ).AddComponent<Collider>();
 exit.OnCollisionEnter( Touch( "Player", "Player" ) );
-Console.WriteLine( "J1 level " + Application.loadedLevel + ", player collider " + exit.play.enabled );
+Console.WriteLine( "Exit: level " + Application.loadedLevel + ", player collider " + exit.play.enabled );
 
 columnDestroyer column = new GameObject( "Column" ).AddComponent<columnDestroyer>();
 column.gameObject.AddComponent<Animation>();
@@ -18,9 +18,9 @@ column.hiddenCollider = new GameObject( "Hidden" );
 column.play = new GameObject( "Player" );
 column.star = new GameObject( "Star" );
 column.Start();
-Console.WriteLine( "J2 start: key shown " + column.keyHide.activeSelf + ", animator " + column.animator.enabled );
+Console.WriteLine( "Column start: key shown " + column.keyHide.activeSelf + ", animator " + column.animator.enabled );
 column.OnTriggerEnter( new GameObject( "Barrels1" ).AddComponent<Collider>() );
-Console.WriteLine( "J3 barrels: key shown " + column.keyHide.activeSelf );
+Console.WriteLine( "Column on barrels: key shown " + column.keyHide.activeSelf );
 for ( int i = 0; i < 5; i++ )
 {
 	column.OnCollisionEnter( Touch( "Shot", "bullet" ) );
@@ -29,7 +29,7 @@ for ( int i = 0; i < 5; i++ )
 column.Update();
 Collider ground = new GameObject( "Ground4_el2" ).AddComponent<Collider>();
 column.OnTriggerEnter( ground );
-Console.WriteLine( "J2 ten hits: played " + column.animation.played + ", destroyed after " + column.gameObject.destroyedAfter + "; J3 ground: after " + ground.gameObject.destroyedAfter );
+Console.WriteLine( "Column, ten hits: played " + column.animation.played + ", destroyed after " + column.gameObject.destroyedAfter + "; ground destroyed after " + ground.gameObject.destroyedAfter );
 
 keyCollider key = new GameObject( "Key" ).AddComponent<keyCollider>();
 key.exit = new GameObject( "Exit" );
@@ -38,7 +38,7 @@ key.Start();
 key.Update();
 key.Update();
 key.OnCollisionEnter( Touch( "Body", "Player" ) );
-Console.WriteLine( "J4 two frames: rotation y " + key.transform.rotation.Y + "; player: destroyed after " + key.gameObject.destroyedAfter + ", exit " + key.exit.activeSelf );
+Console.WriteLine( "Key, two frames: rotation y " + key.transform.rotation.Y + "; player: destroyed after " + key.gameObject.destroyedAfter + ", exit " + key.exit.activeSelf );
 
 foreach ( string name in new[] { "Enemy", "Player", "Player1" } )
 {
@@ -46,7 +46,7 @@ foreach ( string name in new[] { "Enemy", "Player", "Player1" } )
 	levelup level = new GameObject( "End" ).AddComponent<levelup>();
 	level.OnCollisionEnter( Touch( name, "Player" ) );
 	level.OnGUI();
-	Console.WriteLine( "J5 " + name + ": box " + GUI.boxText );
+	Console.WriteLine( "Level end, " + name + ": box " + GUI.boxText );
 }
 
 Time.timeScale = 0f;
@@ -56,11 +56,11 @@ pad.transform.position = new Vector3 { x = 7f };
 pad.Start();
 pad.OnCollisionEnter( Touch( "Player1", "" ) );
 pad.Update();
-Console.WriteLine( "J6 Player1: time scale " + Time.timeScale );
+Console.WriteLine( "Pad, Player1: time scale " + Time.timeScale );
 pad.OnCollisionEnter( Touch( "Player", "" ) );
 pad.Update();
 pad.Update();
-Console.WriteLine( "J6 Player, two frames: time scale " + Time.timeScale );
+Console.WriteLine( "Pad, Player, two frames: time scale " + Time.timeScale );
 foreach ( GameObject clone in Object.clones )
 {
 	Console.WriteLine( clone.name + " at x " + clone.transform.position.x );
