@@ -132,6 +132,6 @@ public class JobTests
 		Assert.Equal( 1f, Time.timeScale );
 		Assert.Equal( 2, Object.clones.Count );
 		Assert.Same( Object.clones[ 1 ], pad.clone );
-		Assert.Equal( 4f, ( ( GameObject )Object.clones[ 1 ] ).transform.position.x );
+		Assert.Equal( 4f, pad.clone.transform.position.x );
 	}
 }
